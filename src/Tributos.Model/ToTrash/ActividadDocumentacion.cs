@@ -17,6 +17,6 @@ public class ActividadDocumentacion
     public int IdTipo { get; set; }
 
     [ForeignKey("IdActividad")]
-    [InverseProperty("ActividadesDocumentacions")]
+    [InverseProperty("ActividadesDocumentacion")]
     public virtual Actividad IdActividadNavigation { get; set; } = null!;
 }

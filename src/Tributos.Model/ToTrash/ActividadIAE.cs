@@ -57,6 +57,6 @@ public class ActividadIAE
     public decimal Total { get; set; }
 
     [ForeignKey("IdActividad")]
-    [InverseProperty("ActividadesIaes")]
+    [InverseProperty("ActividadesIAEs")]
     public virtual Actividad IdActividadNavigation { get; set; } = null!;
 }
