@@ -200,7 +200,10 @@ public class TributosModelTests
             Assert.Equal("Calle Mayor", leida.IdLocalNavigation.ViaNombre);
         }
     }
+}
 
+public class UserDTOTests
+{
     [Fact]
     public void GetPermisosList_GivesEveryFlagByNameWithItsValue()
     {
